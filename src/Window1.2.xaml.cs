@@ -121,6 +121,7 @@ namespace DungeonMap {
                                    r890, r891, r892, r893, r894, r895, r896, r897, r898, r899};
             // データクリア
             ClearData();
+            SetMap();
         }
 
          // 各RectangleをクリックしてMapデータを作成する

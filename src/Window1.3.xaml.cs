@@ -188,7 +188,7 @@ namespace DungeonMap
       // The white fill is what makes the whole interior react to the mouse, since WPF hit-tests a
       // Rectangle's fill area only when Fill is non-null. The thin gray stroke draws the grid
       // lines between cells.
-      Rectangle cell = new Rectangle { Fill = Brushes.White, Stroke = Brushes.Gray, StrokeThickness = 0.5 };
+      Rectangle cell = new Rectangle { Name = "r" + panel.Children.Count, Fill = Brushes.White, Stroke = Brushes.Gray, StrokeThickness = 0.5 };
       // Every cell shares one handler, so the handler has to work out which cell was clicked from
       // the event sender.
       cell.MouseLeftButtonDown += new MouseButtonEventHandler(OnClick);

@@ -164,8 +164,13 @@ namespace DungeonMap {
             if (ofd.ShowDialog() == true) {
                 // LoadData does not clear mapBuf first. Cells that the file does not reach keep
                 // their previous values when SetMap repaints.
-                LoadData(ofd.FileName);
-                SetMap();
+                try {
+                    LoadData(ofd.FileName);
+                    SetMap();
+                } catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is IndexOutOfRangeException) {
+                    // The map is left as it was.
+                    MessageBox.Show(this, ofd.FileName + ": " + ex.Message, "Open");
+                }
             }
         }
 
@@ -202,23 +207,28 @@ namespace DungeonMap {
         {
             // The file is read as ASCII, which matches what SaveData writes.
             StreamReader    sr  = new StreamReader(fileName, System.Text.Encoding.ASCII);
+            // The values go to a copy, and mapBuf takes it only when the whole file has been read.
+            int[] buf = (int[])mapBuf.Clone();
 
-            while (sr.Peek() != -1)
-            {
-              string str = sr.ReadLine();
-              string[] mapStr = str.Split(',');
-              // Each line is written from index 0, so with several lines the later one overwrites
-              // the earlier. A short line leaves the remaining cells unchanged, and more than 900
-              // fields throws IndexOutOfRangeException.
-              for (int i = 0; i < mapStr.Length; i++)
-              {
-                 // A blank or non-numeric field throws FormatException, and the fields before it
-                 // on that line have already been stored. A value other than 0 or 1 is kept as is,
-                 // and SetMap paints it black.
-                 mapBuf[i]  =  Convert.ToInt32(mapStr[i]);
-              }
+            try {
+                while (sr.Peek() != -1)
+                {
+                  string str = sr.ReadLine();
+                  string[] mapStr = str.Split(',');
+                  // Each line is written from index 0, so with several lines the later one overwrites
+                  // the earlier. A short line leaves the remaining cells unchanged, and more than 900
+                  // fields throws IndexOutOfRangeException.
+                  for (int i = 0; i < mapStr.Length; i++)
+                  {
+                     // A blank or non-numeric field throws FormatException, and mapBuf is left
+                     // unchanged. A value other than 0 or 1 is kept as is, and SetMap paints it black.
+                     buf[i]  =  Convert.ToInt32(mapStr[i]);
+                  }
+                }
+            } finally {
+                sr.Close();
             }
-            sr.Close();
+            mapBuf = buf;
         }
 
         // セーブ

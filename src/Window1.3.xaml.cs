@@ -80,7 +80,7 @@ namespace DungeonMap
       menu.Items.Add(fileMenu);
       DockPanel.SetDock(menu, Dock.Top);
 
-      UniformGrid cells = new UniformGrid { Rows = 30, Columns = 30 };
+      UniformGrid cells = new UniformGrid { Rows = MAP_SIZE, Columns = MAP_SIZE };
 
       r0 = AddCell(cells); r1 = AddCell(cells); r2 = AddCell(cells); r3 = AddCell(cells); r4 = AddCell(cells); r5 = AddCell(cells); r6 = AddCell(cells); r7 = AddCell(cells); r8 = AddCell(cells); r9 = AddCell(cells);
       r10 = AddCell(cells); r11 = AddCell(cells); r12 = AddCell(cells); r13 = AddCell(cells); r14 = AddCell(cells); r15 = AddCell(cells); r16 = AddCell(cells); r17 = AddCell(cells); r18 = AddCell(cells); r19 = AddCell(cells);
